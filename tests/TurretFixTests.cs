@@ -21,7 +21,7 @@ public class TurretFixTests
         turret.transform.forward = new Vector3(0.6f, 0f, 0.8f);
         turret.ShootProjectile();
 
-        Assert.Equal("(2.75, 0.75, -2.00)", turret.m_lastShotFrom.ToString());
+        Assert.Equal(new Vector3(2.75f, 0.75f, -2f).ToString(), turret.m_lastShotFrom.ToString());
         Assert.Equal(new Vector3(), turret.m_eye.transform.position);
     }
 
