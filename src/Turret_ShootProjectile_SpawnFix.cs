@@ -27,10 +27,10 @@ namespace Valheim1Mod
             Transform eye = __instance.m_eye.transform;
             OriginalEyePositions[__instance] = eye.position;
 
-            Vector3 forwardOffset = __instance.transform.forward * SpawnOffsetForward + Vector3.up * SpawnOffsetUp;
+            Vector3 spawnOffset = __instance.transform.forward * SpawnOffsetForward + Vector3.up * SpawnOffsetUp;
             // Uses the turret's own position, not the eye's, so the point is always 1.25 forward
             // and 0.75 up, whatever the eye was.
-            eye.position = __instance.transform.position + forwardOffset;
+            eye.position = __instance.transform.position + spawnOffset;
         }
 
         [HarmonyPostfix]
